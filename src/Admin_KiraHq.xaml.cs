@@ -1,0 +1,210 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Windows;
+using System.Windows.Controls;
+using System.Windows.Documents;
+using System.Windows.Input;
+using System.Windows.Media;
+using System.Diagnostics;
+
+namespace ProSOLD
+{
+    /// <summary>
+    /// Interaction logic for admin_sell_hq.xaml
+    /// </summary>
+    public partial class Admin_KiraHq : Page
+    {
+        private const String ConnState =
+            @"Data Source=.\SQLEXPRESS; AttachDbFilename=""|DataDirectory|\Database1.mdf""; Integrated Security = True; User Instance = True";
+        System.Data.Linq.DataContext dat = new System.Data.Linq.DataContext(ConnState);
+        /// <summary>
+        /// Id of the record on screen; ids are assumed to start at 1.
+        /// </summary>
+        public Int32 xc = 1;
+        System.Data.Linq.DataContext db = new System.Data.Linq.DataContext(ConnState);
+        public Admin_KiraHq()
+        {
+            InitializeComponent();
+            lblCurrentValue.Content = xc;
+            veri();
+        }
+        /// <summary>
+        /// Loads the record whose id equals xc into the text boxes and both browsers, with one
+        /// query per field.
+        /// </summary>
+        public void veri()
+        {
+            // Assigning a new transform replaces the old one, so repeated calls keep a single 90
+            // degree turn.
+            label7.RenderTransform = new RotateTransform(90);
+            System.Data.Linq.Table<evBilgisi> condata = db.GetTable<evBilgisi>();
+            int cntv = (from c in condata select c.id).Count();
+            // First throws InvalidOperationException when no row has id == xc; the navigation
+            // handlers catch this to show their message.
+            String tab1id = (from c in condata where c.id == xc select c.ev_synth).First().ToString();
+            String tab1idn = (from c in condata where c.id == xc select c.ev_uydu).First().ToString();
+            // The Uri constructor throws UriFormatException unless the stored text is an absolute
+            // URI.
+            var u = new Uri(tab1idn);
+            var uu = new Uri(tab1id);
+            SynthBrowser.Source = uu;
+            uydu.Source = u;
+            List<String> browseg = (from c in condata where c.id == xc select c.ev_Sahibi).ToList();
+            textBox1.Text = browseg.First().ToString();
+
+            List<String> TBPiksel = (from c in condata where c.id == xc select c.ev_telefonu).ToList();
+            textBox2.Text = TBPiksel.First().ToString();
+
+            List<String> browsev = (from c in condata where c.id == xc select c.ev_adresi).ToList();
+            textBox3.Text = browsev.First().ToString();
+
+            List<String> yorum = (from c in condata where c.id == xc select c.ev_bilgisi).ToList();
+            textBox4.Text = yorum.First().ToString();
+
+            List<String> yyorum = (from c in condata where c.id == xc select c.ev_yorumlari).ToList();
+            textBox5.Text = yyorum.First().ToString();
+
+            List<int> fiyat = (from c in condata where c.id == xc select c.ev_fiyati).ToList();
+            textBox6.Text = fiyat.First().ToString();
+            
+        }
+
+        private void MenuItem_Click(object sender, RoutedEventArgs e)
+        {
+            Splash spl = new Splash();
+            spl.Show();
+        }
+
+        private void button2_Click(object sender, RoutedEventArgs e)
+        {
+
+        }
+
+        private void repeatAddValueButton_Click(object sender, RoutedEventArgs e)
+        {
+            System.Data.Linq.Table<evBilgisi> condata = dat.GetTable<evBilgisi>();
+            // Worked example: with 5 rows and xc at 1, the loop runs twice and stops with xc at 3,
+            // because xc rises while Endless falls.
+            Int32 Endless = (from i in condata select i.id).Count();
+            try
+            {
+                while (Endless > xc)
+                {
+
+
+                    lblCurrentValue.Content = xc;
+                    xc++;
+                    Endless--;
+                    veri();
+
+                }
+
+            }
+            catch
+            {
+                // Reached when veri throws because no row has the new id.
+                MessageBox.Show("Başka Değer yok!");
+            }
+
+
+        }
+
+        private void repeatRemoveValueButton_Click(object sender, RoutedEventArgs e)
+        {
+            System.Data.Linq.DataContext db = new System.Data.Linq.DataContext(ConnState);
+            System.Data.Linq.Table<evBilgisi> condata = db.GetTable<evBilgisi>();
+            try
+            {
+                if (xc >= 0)
+                {
+                    lblCurrentValue.Content = xc;
+                    xc--;
+                    veri();
+
+                }
+            }
+            catch
+            {
+                MessageBox.Show("Başka Değer Yok Malesef :( ");
+            }
+
+        }
+
+        private void textBox1_MouseEnter(object sender, MouseEventArgs e)
+        {
+            Process.Start("C:\\Windows\\winsxs\\x86_microsoft-windows-osk_31bf3856ad364e35_6.0.6002.18005_none_aca84c7857107ccd\\osk.exe");
+        }
+
+        private void button2_Click_1(object sender, RoutedEventArgs e)
+        {
+            Admin_Ev_Ekle ev = new Admin_Ev_Ekle();
+            ev.Show();
+        }
+
+        private void button5_Click_1(object sender, RoutedEventArgs e)
+        {
+            System.Data.Linq.DataContext db = new System.Data.Linq.DataContext(ConnState);
+            System.Data.Linq.Table<evBilgisi> condata = db.GetTable<evBilgisi>();
+            // Only Yes continues; No and Cancel both leave the record unchanged.
+            if (MessageBox.Show("Girdiğiniz Kayıt Güncellenecek", "Emin misiniz?", MessageBoxButton.YesNoCancel, MessageBoxImage.Exclamation) != MessageBoxResult.Yes)
+                return;
+            // Single throws unless exactly one row has this id.
+            evBilgisi update = condata.Where(p => p.id == xc).Single();
+            {
+                update.ev_Sahibi = textBox1.Text;
+                update.ev_telefonu = textBox2.Text;
+                update.ev_bilgisi = textBox4.Text;
+                update.ev_adresi = textBox3.Text;
+                // Convert.ToInt16 accepts only -32768 to 32767 and throws FormatException on
+                // non-numeric text; either way nothing is written, since SubmitChanges comes
+                // after.
+                update.ev_fiyati = Convert.ToInt16(textBox6.Text);
+                update.ev_yorumlari = textBox5.Text;
+                db.SubmitChanges();
+            }
+        }
+
+        private void button3_Click_1(object sender, RoutedEventArgs e)
+        {
+            if (MessageBox.Show("Dikkat! Kayıt Silinecek", "Emin Misin?", MessageBoxButton.YesNoCancel, MessageBoxImage.Exclamation) != MessageBoxResult.Yes)
+                return;
+            System.Data.Linq.DataContext db = new System.Data.Linq.DataContext(ConnState);
+            System.Data.Linq.Table<evBilgisi> condata = db.GetTable<evBilgisi>();
+            // First throws if the record was already removed.
+            var user = (from c in condata where c.id == xc select c).First();
+            condata.DeleteOnSubmit(user);
+            db.SubmitChanges();
+            MessageBox.Show("Kayıt Silindi","Teşekkürler",MessageBoxButton.OK,MessageBoxImage.Information);
+
+        }
+
+        private void button4_Click_1(object sender, RoutedEventArgs e)
+        {
+            System.Data.Linq.Table<evBilgisi> condata = dat.GetTable<evBilgisi>();
+            int cntv = (from i in condata select i.id).Count();
+            // First throws on an empty table.
+            int fay = (from i in condata select i.id).First();
+            MessageBox.Show(cntv.ToString());
+            MessageBox.Show(fay.ToString());
+        }
+
+        private void button5_Click(object sender, RoutedEventArgs e)
+        {
+
+        }
+
+        private void button4_Click_2(object sender, RoutedEventArgs e)
+        {
+        }
+
+        /// <summary>
+        /// Wired to the owner box in the XAML; every pointer entry starts another keyboard process.
+        /// </summary>
+        private void textBox1_MouseEnter_1(object sender, MouseEventArgs e)
+        {
+            Process.Start("C:\\Windows\\winsxs\\x86_microsoft-windows-osk_31bf3856ad364e35_6.0.6002.18005_none_aca84c7857107ccd\\osk.exe");
+        }
+    }
+
+}

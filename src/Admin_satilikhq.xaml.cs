@@ -1,0 +1,203 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Windows;
+using System.Windows.Controls;
+using System.Windows.Documents;
+using System.Windows.Input;
+using System.Windows.Media;
+using System.Windows.Media.Animation;
+using System.Data;
+using System.Data.SqlClient;
+using System.Data.Linq;
+using System.Windows.Controls.Primitives;
+using System.Diagnostics;
+using System.Windows.Interop;
+
+namespace ProSOLD
+{
+    public partial class Admin_satilikhq : System.Windows.Controls.Page
+    {
+        public int xc = 1;
+        const string ConnState = "Data Source=.\\SQLEXPRESS; AttachDbFilename=\"|DataDirectory|\\Database1.mdf\"; Integrated Security = True; User Instance = True";
+        System.Data.Linq.DataContext db = new System.Data.Linq.DataContext(ConnState);
+        System.Data.Linq.DataContext dat = new System.Data.Linq.DataContext(ConnState);
+
+        public Admin_satilikhq()
+        {
+            InitializeComponent();
+            lblCurrentValue.Content = xc;
+            veri();
+        }
+
+        public void veri()
+        {
+            // A new transform is assigned on each call rather than added to the old one, so the
+            // label stays at 90 degrees.
+            label7.RenderTransform = new RotateTransform(90);
+
+            Table<kiralik_bilgisi> tablosu = db.GetTable<kiralik_bilgisi>();
+
+            // First() throws InvalidOperationException when no row has id xc, and new Uri throws
+            // on a value that is not an absolute URI; the add and remove handlers rely on these
+            // throws and catch them to show their message.
+            string uri = tablosu.Where(c => c.id == xc).Select(c => c.ev_synth).First().ToString();
+            string uri2 = tablosu.Where(c => c.id == xc).Select(c => c.ev_uydu).First().ToString();
+
+            Uri urii2 = new Uri(uri2);
+            Uri urii = new Uri(uri);
+
+            SynthBrowser.Source = urii;
+            uydu.Source = urii2;
+            List<string> r = tablosu.Where(c => c.id == xc).Select(c => c.ev_Sahibi).ToList();
+            textBox1.Text = r.First().ToString();
+
+            List<string> r2 = tablosu.Where(c => c.id == xc).Select(c => c.ev_telefonu).ToList();
+            textBox2.Text = r2.First().ToString();
+
+            List<string> r3 = tablosu.Where(c => c.id == xc).Select(c => c.ev_adresi).ToList();
+            textBox3.Text = r3.First().ToString();
+
+            List<string> r4 = tablosu.Where(c => c.id == xc).Select(c => c.ev_bilgisi).ToList();
+            textBox4.Text = r4.First().ToString();
+
+            List<string> r5 = tablosu.Where(c => c.id == xc).Select(c => c.ev_yorumlari).ToList();
+            textBox5.Text = r5.First().ToString();
+
+            List<int> r6 = tablosu.Where(c => c.id == xc).Select(c => c.ev_fiyati).ToList();
+            textBox6.Text = r6.First().ToString();
+        }
+
+        private void MenuItem_Click(object sender, RoutedEventArgs e)
+        {
+            Splash spl = new Splash();
+            spl.Show();
+        }
+
+        private void button2_Click(object sender, RoutedEventArgs e)
+        {
+        }
+
+
+        private void repeatAddValueButton_Click(object sender, RoutedEventArgs e)
+        {
+            Table<kiralik_bilgisi> tablosu = dat.GetTable<kiralik_bilgisi>();
+
+            // This is the number of rows, not the highest id. From xc 1 with 5 rows, the loop runs
+            // twice (5>1, 4>2, then 3>3 stops), leaving xc at 3 with the label showing 2.
+            int max = tablosu.Select(i => i.id).Count();
+            try
+            {
+                while (max > xc)
+                {
+                    // The label is set before the increment, so it shows the id loaded on the
+                    // previous pass.
+                    lblCurrentValue.Content = xc;
+                    xc = xc + 1;
+                    max--;
+                    veri();
+                }
+            }
+            catch
+            {
+                MessageBox.Show("Başka Değer yok!");
+            }
+
+
+        }
+
+        private void repeatRemoveValueButton_Click(object sender, RoutedEventArgs e)
+        {
+            try
+            {
+                // The break limits this to one step per click. xc is lowered before veri() runs,
+                // so it stays lowered when veri() throws for a missing id.
+                while (xc >= 0)
+                {
+                    lblCurrentValue.Content = xc;
+                    xc = xc - 1;
+                    veri();
+                    break;
+                }
+            }
+            catch
+            {
+                MessageBox.Show("Başka Değer Yok Malesef :( ");
+            }
+
+        }
+
+        private void textBox1_MouseEnter(object sender, MouseEventArgs e)
+        {
+            System.Diagnostics.Process.Start(@"C:\Windows\winsxs\x86_microsoft-windows-osk_31bf3856ad364e35_6.0.6002.18005_none_aca84c7857107ccd\osk.exe");
+        }
+
+        private void button2_Click_1(object sender, RoutedEventArgs e)
+        {
+            Admin_Ev_Ekle gec = new Admin_Ev_Ekle();
+            gec.Show();
+        }
+
+
+        //KAYDI GÜNCELLEME
+        private void button5_Click_1(object sender, RoutedEventArgs e)
+        {
+            DataContext conn = new DataContext(ConnState);
+            Table<kiralik_bilgisi> tablosu = conn.GetTable<kiralik_bilgisi>();
+            // Any answer other than Yes, including Cancel, leaves the record untouched.
+            if (MessageBox.Show("Girdiğiniz Kayıt Güncellenecek", "Emin misiniz?", MessageBoxButton.YesNoCancel, MessageBoxImage.Warning) != MessageBoxResult.Yes)
+                return;
+            // Single() throws unless exactly one row has id xc.
+            var update = tablosu.Where(p => p.id == xc).Single();
+            update.ev_Sahibi = textBox1.Text;
+            update.ev_telefonu = textBox2.Text;
+            update.ev_bilgisi = textBox4.Text;
+            update.ev_adresi = textBox3.Text;
+            // A non-numeric price throws here, before SubmitChanges, so none of the edits are
+            // saved.
+            update.ev_fiyati = Convert.ToInt32(textBox6.Text);
+            update.ev_yorumlari = textBox5.Text;
+            conn.SubmitChanges();
+        }
+
+        private void button3_Click_1(object sender, RoutedEventArgs e)
+        {
+            if (MessageBox.Show("Dikkat! Kayıt Silinecek", "Emin Misin?", MessageBoxButton.YesNoCancel, MessageBoxImage.Warning) != MessageBoxResult.Yes)
+                return;
+            // The write paths open a fresh context on each click, separate from db and dat.
+            DataContext conn = new DataContext(ConnState);
+            Table<kiralik_bilgisi> tablosu = conn.GetTable<kiralik_bilgisi>();
+            // First() throws if the row is already gone. The fields on screen are not reloaded
+            // after the delete.
+            tablosu.DeleteOnSubmit(tablosu.Where(c => c.id == xc).First());
+            conn.SubmitChanges();
+            MessageBox.Show("Kayıt Silindi", "Teşekkürler", MessageBoxButton.OK, MessageBoxImage.Asterisk);
+        }
+
+        private void button4_Click_1(object sender, RoutedEventArgs e)
+        {
+            Table<kiralik_bilgisi> tablosu = dat.GetTable<kiralik_bilgisi>();
+            int max = tablosu.Select(i => i.id).Count();
+            int min = tablosu.Select(i => i.id).First();
+            MessageBox.Show(max.ToString());
+            MessageBox.Show(min.ToString());
+        }
+
+        private void button5_Click(object sender, RoutedEventArgs e)
+        {
+
+        }
+
+        private void button4_Click_2(object sender, RoutedEventArgs e)
+        {
+
+        }
+
+        private void textBox1_MouseLeftButtonDown(object sender, MouseButtonEventArgs e)
+        {
+            System.Diagnostics.Process.Start(@"C:\Windows\winsxs\x86_microsoft-windows-osk_31bf3856ad364e35_6.0.6002.18005_none_aca84c7857107ccd\osk.exe");
+        }
+
+
+    }
+}

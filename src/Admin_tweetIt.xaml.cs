@@ -1,0 +1,138 @@
+using System;
+using System.Linq;
+using System.Windows;
+using System.Windows.Controls;
+using System.Windows.Documents;
+using System.Windows.Input;
+using System.Data.Linq;
+using Twitterizer.Framework;
+using System;
+using System.Windows.Threading;
+using Twitterizer.Framework;
+
+namespace ProSOLD
+{
+    public partial class Admin_tweetIt : Page
+    {
+      private const string ConnState = "Data Source=.\\SQLEXPRESS; AttachDbFilename=\"|DataDirectory|\\Database1.mdf\"; Integrated Security = True; User Instance = True";
+
+        public Admin_tweetIt()
+        {
+            InitializeComponent();
+        }
+
+      private static void tweeting()
+      {
+      }
+
+        private void button1_Click(object sender, RoutedEventArgs e)
+        {
+              DataContext reportDb = new DataContext(ConnState);
+
+            // Get a typed table to run queries.
+            Table<tweet> Reports = reportDb.GetTable<tweet>();
+
+            foreach (var report in
+                from report in Reports
+                select report)
+            {
+                try
+                {
+                    
+                    if (textBox3.Text == report.username.ToString() && textBox4.Text == report.password.ToString())
+                    {
+                        Twitter twitter = new Twitter(textBox3.Text, textBox4.Text);
+                        twitter.Status.Update(textBox1.Text);
+                        textBox2.Text += "Gönderilen mesaj";
+                        textBox2.Text += " ";
+                        textBox2.Text += textBox1.Text;
+                    }
+
+                    if (MessageBox.Show("Yeni Mesaj Göndermek İstermisiniz?", "???", MessageBoxButton.YesNo) == MessageBoxResult.Yes)
+                    {
+                      
+                        textBox1.Text="";
+                    
+                    }
+                }
+                catch (Exception hata)
+                {
+                    MessageBox.Show("hata Gerçekleşti : " + hata.Message);
+                }
+
+
+            }
+
+
+        }
+
+        private void button2_Click(object sender, RoutedEventArgs e)
+        {
+            DataContext reportDb = new DataContext(ConnState);
+
+            // Get a typed table to run queries.
+            Table<tweet> Reports = reportDb.GetTable<tweet>();
+
+            tweet report = new tweet();
+            report.username += textBox5.Text;
+            report.password += textBox6.Text;
+
+            Reports.InsertOnSubmit(report);
+
+            reportDb.SubmitChanges();
+        }
+
+        private void button3_Click(object sender, RoutedEventArgs e)
+        {
+
+        }
+
+        private void listBox1_SelectionChanged(object sender, SelectionChangedEventArgs e)
+        {
+
+        }
+
+        private void button4_Click(object sender, RoutedEventArgs e)
+        {
+            try
+            {
+                textBox3.Text += listBox1.SelectedItem.ToString();
+            }
+            catch (Exception hata)
+            {
+
+                MessageBox.Show("Listboxt an seçiniz" + hata.Message);
+            }
+
+        }
+
+        private void label6_MouseEnter(object sender, System.Windows.Input.MouseEventArgs e)
+        {
+
+
+            listBox1.Items.Clear();
+
+            DataContext reportDb = new DataContext(ConnState);
+
+            // Get a typed table to run queries.
+            Table<tweet> Reports = reportDb.GetTable<tweet>();
+            listBox1.Items.Add("Mevcut Üyeler");
+            foreach (var report in
+                from report in Reports
+                select report)
+            {
+                listBox1.Items.Add(report.username);
+            }
+        }
+
+        private void textBox1_MouseEnter(object sender, System.Windows.Input.MouseEventArgs e)
+        {
+            System.Diagnostics.Process.Start(@"C:\Windows\winsxs\x86_microsoft-windows-osk_31bf3856ad364e35_6.0.6002.18005_none_aca84c7857107ccd\osk.exe");
+        }
+
+        private void textBox5_MouseEnter(object sender, System.Windows.Input.MouseEventArgs e)
+        {
+            System.Diagnostics.Process.Start(@"C:\Windows\winsxs\x86_microsoft-windows-osk_31bf3856ad364e35_6.0.6002.18005_none_aca84c7857107ccd\osk.exe");
+        }   
+    }
+}

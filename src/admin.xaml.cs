@@ -1,0 +1,106 @@
+using System;
+using System.Linq;
+using System.Windows;
+using System.Windows.Controls;
+using System.Windows.Documents;
+using System.Windows.Input;
+using System.Windows.Media.Animation;
+using System.Windows.Navigation;
+using System.Data.OleDb;
+using System.Diagnostics;
+using System.Data.Linq;
+
+
+namespace ProSOLD
+{
+    public partial class admin: Page
+
+    {
+        const string ConnState =
+     @"Data Source=.\SQLEXPRESS; AttachDbFilename=""|DataDirectory|\Database1.mdf""; Integrated Security = True; User Instance = True";
+
+        DataContext db = new DataContext(ConnState);
+
+
+        public admin()
+        {
+            InitializeComponent();
+
+        }
+
+        private void mediaElement1_MouseDown(object sender, MouseButtonEventArgs e)
+        {
+
+        }
+
+        private void mediaElement1_MouseLeftButtonDown(object sender, MouseButtonEventArgs e)
+        {
+
+        }
+
+        private void button1_Click_1(object sender, RoutedEventArgs e)
+        {
+            Table<AdminTable> Tbl1 = db.GetTable<AdminTable>();
+
+            var field = from c in Tbl1 select c;
+
+            foreach (var q in field)
+            {
+
+                try
+                {
+
+                    if (textBox1.Text == q.adminName  && textBox2.Text == q.adminnPass)
+                    {
+
+                        admin_hq ıstp = new admin_hq();
+                        NavigationService service = NavigationService.GetNavigationService(this);
+                        service.Navigate(new Uri("admin_hq.xml", UriKind.RelativeOrAbsolute));
+
+
+                        service.Navigate(ıstp);
+
+                    }
+                }
+                catch 
+                {
+               
+                }
+
+            }
+
+
+        }
+
+        private void image1_ImageFailed(object sender, ExceptionRoutedEventArgs e)
+        {
+
+        }
+
+        private void image1_MouseLeftButtonDown(object sender, MouseButtonEventArgs e)
+        {
+
+        }
+
+        private void textBox1_MouseLeftButtonDown(object sender, MouseButtonEventArgs e)
+        {
+            Process.Start(@"C:\Windows\winsxs\x86_microsoft-windows-osk_31bf3856ad364e35_6.0.6002.18005_none_aca84c7857107ccd\osk.exe");
+
+
+        }
+
+        private void textBox1_MouseEnter(object sender, MouseEventArgs e)
+        {
+
+            Process.Start(@"C:\Windows\winsxs\x86_microsoft-windows-osk_31bf3856ad364e35_6.0.6002.18005_none_aca84c7857107ccd\osk.exe");
+
+
+
+        }
+
+
+
+
+    }
+
+}
