@@ -35,7 +35,7 @@ public class ConnectTests
         return Regex.Replace(string.Join("\n", lines), @"\s+", "");
     }
 
-    private static string Root()
+    internal static string Root()
     {
         DirectoryInfo? dir = new DirectoryInfo(AppContext.BaseDirectory);
         while (!File.Exists(Path.Combine(dir!.FullName, "ProSOLD.sln")))
