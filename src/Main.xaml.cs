@@ -16,6 +16,7 @@ namespace ProSOLD
         public Main()
         {
             Thread trdSplash = new Thread(new ThreadStart(DoSplash));
+            trdSplash.SetApartmentState(ApartmentState.STA);
             trdSplash.Start();
             // The calling thread waits here, aborts the splash thread, then waits one more second.
             // The page therefore takes about 4 seconds (3000 + 1000 ms) before InitializeComponent

@@ -35,7 +35,7 @@ namespace ProSOLD
 
         private void Path_2_MouseLeave(object sender, MouseEventArgs e)
         {
-            image4.Opacity = 0.7;
+            image4.Opacity = 0.3;
         }
 
         private void path5_MouseEnter(object sender, MouseEventArgs e)
