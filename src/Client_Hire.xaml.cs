@@ -154,17 +154,17 @@ namespace ProSOLD
             Table<kiralik_bilgisi> kiralik_bilgisitable = dtx.GetTable<kiralik_bilgisi>();
 
 
-            // Both bounds are exclusive, so prices of exactly 500 and 1000 are not listed here;
-            // 1000 falls in radioButton2's range.
+            // 500, which radioButton7 leaves out, is listed here; 1000 falls in radioButton2's
+            // range.
             var r = from i in kiralik_bilgisitable
-                    where i.ev_fiyati > 500 && i.ev_fiyati < 1000
+                    where i.ev_fiyati >= 500 && i.ev_fiyati < 1000
                     select i;
-            listBox1.Items.Add("*** 508-1000 Arası Fiyatlar ***");
+            listBox1.Items.Add("*** 500-1000 Arası Fiyatlar ***");
             listBox1.Items.Add("");
             foreach (kiralik_bilgisi i in r)
             {
                 
-                listBox1.Items.Add(" ###  *** 1000 - 1500 Arası Fiyatlar ***   ### /n " + i.ev_adresi + " " + i.ev_fiyati);
+                listBox1.Items.Add(""+i.ev_adresi + "     " + i.ev_fiyati + " Bin TL");
             }
             listBox1.Items.Add("");
         }
@@ -180,7 +180,7 @@ namespace ProSOLD
             var r = from i in kiralik_bilgisitable
                     where i.ev_fiyati >1500
                     select i;
-            listBox1.Items.Add("*** 150 Bin & Üstü Fiyatlar ***");
+            listBox1.Items.Add("*** 1500 Lira Üstü Fiyatlar ***");
             listBox1.Items.Add("");
             foreach (kiralik_bilgisi i in r)
             {
@@ -202,7 +202,7 @@ namespace ProSOLD
             var r = from i in kiralik_bilgisitable
                     where i.ev_fiyati >= 1000 && i.ev_fiyati <=1500
                     select i;
-            listBox1.Items.Add("*** 100 - 150 Arası Mülkler ***");
+            listBox1.Items.Add("*** 1000 - 1500 Arası Mülkler ***");
             listBox1.Items.Add("");
             foreach (kiralik_bilgisi i in r)
             {

@@ -135,8 +135,10 @@ namespace ProSOLD
         {
             listBox1.Items.Clear();
 
+            // From 50, which radioButton7 leaves out, up to and including 100; radioButton2 takes
+            // the prices above 100.
             var sorgu = from i in dtx.GetTable<evBilgisi>()
-                        where i.ev_fiyati < 50
+                        where i.ev_fiyati >= 50 && i.ev_fiyati <= 100
                         select i;
 
             listBox1.Items.Add("*** 50-100 Arası Fiyatlar ***");
@@ -144,7 +146,7 @@ namespace ProSOLD
 
             foreach (var item in sorgu)
             {
-                listBox1.Items.Add(" ###  *** 100 - 150 Arası Fiyatlar ***   ### /n " + item.ev_adresi + " " + item.ev_fiyati);
+                listBox1.Items.Add(item.ev_adresi + "     " + item.ev_fiyati + " Bin TL");
             }
 
             listBox1.Items.Add("");
