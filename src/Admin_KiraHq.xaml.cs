@@ -19,13 +19,14 @@ namespace ProSOLD
             @"Data Source=.\SQLEXPRESS; AttachDbFilename=""|DataDirectory|\Database1.mdf""; Integrated Security = True; User Instance = True";
         System.Data.Linq.DataContext dat = new System.Data.Linq.DataContext(ConnState);
         /// <summary>
-        /// Id of the record on screen; ids are assumed to start at 1.
+        /// Id of the record on screen.
         /// </summary>
         public Int32 xc = 1;
         System.Data.Linq.DataContext db = new System.Data.Linq.DataContext(ConnState);
         public Admin_KiraHq()
         {
             InitializeComponent();
+            xc = db.GetTable<evBilgisi>().Min(c => c.id);
             lblCurrentValue.Content = xc;
             veri();
         }
@@ -84,26 +85,19 @@ namespace ProSOLD
         private void repeatAddValueButton_Click(object sender, RoutedEventArgs e)
         {
             System.Data.Linq.Table<evBilgisi> condata = dat.GetTable<evBilgisi>();
-            // Worked example: with 5 rows and xc at 1, the loop runs twice and stops with xc at 3,
-            // because xc rises while Endless falls.
-            Int32 Endless = (from i in condata select i.id).Count();
+            Int32 onceki = xc;
             try
             {
-                while (Endless > xc)
-                {
-
-
-                    lblCurrentValue.Content = xc;
-                    xc++;
-                    Endless--;
-                    veri();
-
-                }
-
+                // The next house is the smallest id above the one on screen.
+                xc = (from i in condata where i.id > xc select (Int32?)i.id).Min().Value;
+                veri();
+                lblCurrentValue.Content = xc;
             }
             catch
             {
-                // Reached when veri throws because no row has the new id.
+                // Reached when there is no next house, or veri throws for it; the house on
+                // screen stays.
+                xc = onceki;
                 MessageBox.Show("Başka Değer yok!");
             }
 
@@ -114,18 +108,17 @@ namespace ProSOLD
         {
             System.Data.Linq.DataContext db = new System.Data.Linq.DataContext(ConnState);
             System.Data.Linq.Table<evBilgisi> condata = db.GetTable<evBilgisi>();
+            Int32 onceki = xc;
             try
             {
-                if (xc >= 0)
-                {
-                    lblCurrentValue.Content = xc;
-                    xc--;
-                    veri();
-
-                }
+                // The previous house is the largest id below the one on screen.
+                xc = (from i in condata where i.id < xc select (Int32?)i.id).Max().Value;
+                veri();
+                lblCurrentValue.Content = xc;
             }
             catch
             {
+                xc = onceki;
                 MessageBox.Show("Başka Değer Yok Malesef :( ");
             }
 
@@ -156,10 +149,9 @@ namespace ProSOLD
                 update.ev_telefonu = textBox2.Text;
                 update.ev_bilgisi = textBox4.Text;
                 update.ev_adresi = textBox3.Text;
-                // Convert.ToInt16 accepts only -32768 to 32767 and throws FormatException on
-                // non-numeric text; either way nothing is written, since SubmitChanges comes
-                // after.
-                update.ev_fiyati = Convert.ToInt16(textBox6.Text);
+                // Convert.ToInt32 throws FormatException on non-numeric text; nothing is written
+                // then, since SubmitChanges comes after.
+                update.ev_fiyati = Convert.ToInt32(textBox6.Text);
                 update.ev_yorumlari = textBox5.Text;
                 db.SubmitChanges();
             }

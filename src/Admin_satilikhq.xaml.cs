@@ -26,6 +26,7 @@ namespace ProSOLD
         public Admin_satilikhq()
         {
             InitializeComponent();
+            xc = db.GetTable<kiralik_bilgisi>().Min(c => c.id);
             lblCurrentValue.Content = xc;
             veri();
         }
@@ -83,23 +84,18 @@ namespace ProSOLD
         {
             Table<kiralik_bilgisi> tablosu = dat.GetTable<kiralik_bilgisi>();
 
-            // This is the number of rows, not the highest id. From xc 1 with 5 rows, the loop runs
-            // twice (5>1, 4>2, then 3>3 stops), leaving xc at 3 with the label showing 2.
-            int max = tablosu.Select(i => i.id).Count();
+            int onceki = xc;
             try
             {
-                while (max > xc)
-                {
-                    // The label is set before the increment, so it shows the id loaded on the
-                    // previous pass.
-                    lblCurrentValue.Content = xc;
-                    xc = xc + 1;
-                    max--;
-                    veri();
-                }
+                // The next house is the smallest id above the one on screen; when there is none,
+                // or veri throws for it, the house on screen stays.
+                xc = tablosu.Where(i => i.id > xc).Min(i => (int?)i.id).Value;
+                veri();
+                lblCurrentValue.Content = xc;
             }
             catch
             {
+                xc = onceki;
                 MessageBox.Show("Başka Değer yok!");
             }
 
@@ -108,20 +104,18 @@ namespace ProSOLD
 
         private void repeatRemoveValueButton_Click(object sender, RoutedEventArgs e)
         {
+            Table<kiralik_bilgisi> tablosu = dat.GetTable<kiralik_bilgisi>();
+            int onceki = xc;
             try
             {
-                // The break limits this to one step per click. xc is lowered before veri() runs,
-                // so it stays lowered when veri() throws for a missing id.
-                while (xc >= 0)
-                {
-                    lblCurrentValue.Content = xc;
-                    xc = xc - 1;
-                    veri();
-                    break;
-                }
+                // The previous house is the largest id below the one on screen.
+                xc = tablosu.Where(i => i.id < xc).Max(i => (int?)i.id).Value;
+                veri();
+                lblCurrentValue.Content = xc;
             }
             catch
             {
+                xc = onceki;
                 MessageBox.Show("Başka Değer Yok Malesef :( ");
             }
 

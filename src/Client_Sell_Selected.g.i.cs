@@ -184,6 +184,7 @@ namespace ProSOLD {
 
             InitializeComponent();
 
+            xc = db.GetTable<evBilgisi>().Min(c => c.id);
             lblCurrentValue.Content = xc;
 
             veri();
@@ -257,19 +258,16 @@ namespace ProSOLD {
         private void repeatAddValueButton_Click(System.Object sender, System.Windows.RoutedEventArgs e) {
             ///veritabanına bağlanıyoruz.
             System.Data.Linq.Table<evBilgisi> evBilgi = dat.GetTable<evBilgisi>();
-            ///Tablodaki id'leri çekiyoruz.
-            System.Int32 toplam = evBilgi.Select(i => i.id).Count();
+            System.Int32 onceki = xc;
 
-            ///Aşağı sıradakileri yazıyıpruz
+            ///Ekrandaki evden sonraki id'yi çekip gösteriyoruz; yoksa ekrandaki ev kalıyor.
 
             try {
-                while (!(toplam < xc)) {
-                    lblCurrentValue.Content = xc;
-                    xc++;
-                    toplam -= 1;
-                    veri();
-                }
+                xc = evBilgi.Where(i => i.id > xc).Min(i => (System.Int32?)i.id).Value;
+                veri();
+                lblCurrentValue.Content = xc;
             } catch {
+                xc = onceki;
                 System.Windows.MessageBox.Show("Başka Değer yok!");
             }
         }
@@ -280,15 +278,14 @@ namespace ProSOLD {
             ///Veri tabanı bağlantısı
             System.Data.Linq.Table<evBilgisi> evBilgi = db.GetTable<evBilgisi>();
 
-            ///yukarıda arttırdığımız sayıyı çıkartıyoruz.
+            ///Ekrandaki evden önceki id'yi çekip gösteriyoruz; yoksa ekrandaki ev kalıyor.
+            System.Int32 onceki = xc;
             try {
-                while (!(xc < 0)) {
-                    lblCurrentValue.Content = xc;
-                    xc--;
-                    veri();
-                    break;
-                }
+                xc = evBilgi.Where(i => i.id < xc).Max(i => (System.Int32?)i.id).Value;
+                veri();
+                lblCurrentValue.Content = xc;
             } catch {
+                xc = onceki;
                 System.Windows.MessageBox.Show("Başka Değer Yok Malesef :( ");
             }
         }
