@@ -126,7 +126,7 @@ namespace ProSOLD
 
         private void textBox1_MouseEnter(object sender, MouseEventArgs e)
         {
-            Process.Start("C:\\Windows\\winsxs\\x86_microsoft-windows-osk_31bf3856ad364e35_6.0.6002.18005_none_aca84c7857107ccd\\osk.exe");
+            Process.Start("osk.exe");
         }
 
         private void button2_Click_1(object sender, RoutedEventArgs e)
@@ -195,7 +195,7 @@ namespace ProSOLD
         /// </summary>
         private void textBox1_MouseEnter_1(object sender, MouseEventArgs e)
         {
-            Process.Start("C:\\Windows\\winsxs\\x86_microsoft-windows-osk_31bf3856ad364e35_6.0.6002.18005_none_aca84c7857107ccd\\osk.exe");
+            Process.Start("osk.exe");
         }
     }
 

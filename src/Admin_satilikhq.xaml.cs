@@ -123,7 +123,7 @@ namespace ProSOLD
 
         private void textBox1_MouseEnter(object sender, MouseEventArgs e)
         {
-            System.Diagnostics.Process.Start(@"C:\Windows\winsxs\x86_microsoft-windows-osk_31bf3856ad364e35_6.0.6002.18005_none_aca84c7857107ccd\osk.exe");
+            System.Diagnostics.Process.Start("osk.exe");
         }
 
         private void button2_Click_1(object sender, RoutedEventArgs e)
@@ -189,7 +189,7 @@ namespace ProSOLD
 
         private void textBox1_MouseLeftButtonDown(object sender, MouseButtonEventArgs e)
         {
-            System.Diagnostics.Process.Start(@"C:\Windows\winsxs\x86_microsoft-windows-osk_31bf3856ad364e35_6.0.6002.18005_none_aca84c7857107ccd\osk.exe");
+            System.Diagnostics.Process.Start("osk.exe");
         }
 
 

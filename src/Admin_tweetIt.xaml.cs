@@ -127,12 +127,12 @@ namespace ProSOLD
 
         private void textBox1_MouseEnter(object sender, System.Windows.Input.MouseEventArgs e)
         {
-            System.Diagnostics.Process.Start(@"C:\Windows\winsxs\x86_microsoft-windows-osk_31bf3856ad364e35_6.0.6002.18005_none_aca84c7857107ccd\osk.exe");
+            System.Diagnostics.Process.Start("osk.exe");
         }
 
         private void textBox5_MouseEnter(object sender, System.Windows.Input.MouseEventArgs e)
         {
-            System.Diagnostics.Process.Start(@"C:\Windows\winsxs\x86_microsoft-windows-osk_31bf3856ad364e35_6.0.6002.18005_none_aca84c7857107ccd\osk.exe");
+            System.Diagnostics.Process.Start("osk.exe");
         }   
     }
 }

@@ -84,7 +84,7 @@ namespace ProSOLD
 
         private void textBox1_MouseLeftButtonDown(object sender, MouseButtonEventArgs e)
         {
-            Process.Start(@"C:\Windows\winsxs\x86_microsoft-windows-osk_31bf3856ad364e35_6.0.6002.18005_none_aca84c7857107ccd\osk.exe");
+            Process.Start("osk.exe");
 
 
         }
@@ -92,7 +92,7 @@ namespace ProSOLD
         private void textBox1_MouseEnter(object sender, MouseEventArgs e)
         {
 
-            Process.Start(@"C:\Windows\winsxs\x86_microsoft-windows-osk_31bf3856ad364e35_6.0.6002.18005_none_aca84c7857107ccd\osk.exe");
+            Process.Start("osk.exe");
 
 
 
