@@ -46,13 +46,15 @@ namespace ProSOLD
                         textBox2.Text += "Gönderilen mesaj";
                         textBox2.Text += " ";
                         textBox2.Text += textBox1.Text;
-                    }
 
-                    if (MessageBox.Show("Yeni Mesaj Göndermek İstermisiniz?", "???", MessageBoxButton.YesNo) == MessageBoxResult.Yes)
-                    {
-                      
-                        textBox1.Text="";
-                    
+                        // Asked once per send, after the matching account has posted.
+                        if (MessageBox.Show("Yeni Mesaj Göndermek İstermisiniz?", "???", MessageBoxButton.YesNo) == MessageBoxResult.Yes)
+                        {
+
+                            textBox1.Text="";
+
+                        }
+                        break;
                     }
                 }
                 catch (Exception hata)
@@ -96,7 +98,7 @@ namespace ProSOLD
         {
             try
             {
-                textBox3.Text += listBox1.SelectedItem.ToString();
+                textBox3.Text = listBox1.SelectedItem.ToString();
             }
             catch (Exception hata)
             {
@@ -127,12 +129,16 @@ namespace ProSOLD
 
         private void textBox1_MouseEnter(object sender, System.Windows.Input.MouseEventArgs e)
         {
-            System.Diagnostics.Process.Start("osk.exe");
+            // One keyboard at a time: a hover while it runs starts no other.
+            if (System.Diagnostics.Process.GetProcessesByName("osk").Length == 0)
+                System.Diagnostics.Process.Start("osk.exe");
         }
 
         private void textBox5_MouseEnter(object sender, System.Windows.Input.MouseEventArgs e)
         {
-            System.Diagnostics.Process.Start("osk.exe");
+            // One keyboard at a time: a hover while it runs starts no other.
+            if (System.Diagnostics.Process.GetProcessesByName("osk").Length == 0)
+                System.Diagnostics.Process.Start("osk.exe");
         }   
     }
 }
