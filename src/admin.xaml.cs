@@ -62,9 +62,9 @@ namespace ProSOLD
 
                     }
                 }
-                catch 
+                catch (Exception hata)
                 {
-               
+                    MessageBox.Show("hata Gerçekleşti : " + hata.Message);
                 }
 
             }
@@ -84,7 +84,9 @@ namespace ProSOLD
 
         private void textBox1_MouseLeftButtonDown(object sender, MouseButtonEventArgs e)
         {
-            Process.Start("osk.exe");
+            // One keyboard at a time: a hover or click while it runs starts no other.
+            if (Process.GetProcessesByName("osk").Length == 0)
+                Process.Start("osk.exe");
 
 
         }
@@ -92,7 +94,9 @@ namespace ProSOLD
         private void textBox1_MouseEnter(object sender, MouseEventArgs e)
         {
 
-            Process.Start("osk.exe");
+            // One keyboard at a time: a hover or click while it runs starts no other.
+            if (Process.GetProcessesByName("osk").Length == 0)
+                Process.Start("osk.exe");
 
 
 
