@@ -26,9 +26,14 @@ namespace ProSOLD
         public Admin_KiraHq()
         {
             InitializeComponent();
-            xc = db.GetTable<evBilgisi>().Min(c => c.id);
-            lblCurrentValue.Content = xc;
-            veri();
+            // With no house at all the page opens empty.
+            Int32? ilk = db.GetTable<evBilgisi>().Min(c => (Int32?)c.id);
+            if (ilk != null)
+            {
+                xc = ilk.Value;
+                lblCurrentValue.Content = xc;
+                veri();
+            }
         }
         /// <summary>
         /// Loads the record whose id equals xc into the text boxes and both browsers, with one
@@ -93,12 +98,12 @@ namespace ProSOLD
                 veri();
                 lblCurrentValue.Content = xc;
             }
-            catch
+            catch (Exception hata)
             {
                 // Reached when there is no next house, or veri throws for it; the house on
                 // screen stays.
                 xc = onceki;
-                MessageBox.Show("Başka Değer yok!");
+                MessageBox.Show(hata is InvalidOperationException ? "Başka Değer yok!" : "hata Gerçekleşti : " + hata.Message);
             }
 
 
@@ -116,17 +121,19 @@ namespace ProSOLD
                 veri();
                 lblCurrentValue.Content = xc;
             }
-            catch
+            catch (Exception hata)
             {
                 xc = onceki;
-                MessageBox.Show("Başka Değer Yok Malesef :( ");
+                MessageBox.Show(hata is InvalidOperationException ? "Başka Değer Yok Malesef :( " : "hata Gerçekleşti : " + hata.Message);
             }
 
         }
 
         private void textBox1_MouseEnter(object sender, MouseEventArgs e)
         {
-            Process.Start("osk.exe");
+            // One keyboard at a time: a hover while it runs starts no other.
+            if (Process.GetProcessesByName("osk").Length == 0)
+                Process.Start("osk.exe");
         }
 
         private void button2_Click_1(object sender, RoutedEventArgs e)
@@ -142,16 +149,26 @@ namespace ProSOLD
             // Only Yes continues; No and Cancel both leave the record unchanged.
             if (MessageBox.Show("Girdiğiniz Kayıt Güncellenecek", "Emin misiniz?", MessageBoxButton.YesNoCancel, MessageBoxImage.Exclamation) != MessageBoxResult.Yes)
                 return;
-            // Single throws unless exactly one row has this id.
-            evBilgisi update = condata.Where(p => p.id == xc).Single();
+            // Null when the house on screen is gone, as on an empty page.
+            evBilgisi update = condata.Where(p => p.id == xc).SingleOrDefault();
+            if (update == null)
+            {
+                MessageBox.Show("Kayıt Bulunamadı!");
+                return;
+            }
             {
                 update.ev_Sahibi = textBox1.Text;
                 update.ev_telefonu = textBox2.Text;
                 update.ev_bilgisi = textBox4.Text;
                 update.ev_adresi = textBox3.Text;
-                // Convert.ToInt32 throws FormatException on non-numeric text; nothing is written
-                // then, since SubmitChanges comes after.
-                update.ev_fiyati = Convert.ToInt32(textBox6.Text);
+                // A price that is no whole number writes nothing, since SubmitChanges comes after.
+                int fiyat;
+                if (!int.TryParse(textBox6.Text, out fiyat))
+                {
+                    MessageBox.Show("Fiyat tam sayı olmalı", "Hata", MessageBoxButton.OK, MessageBoxImage.Warning);
+                    return;
+                }
+                update.ev_fiyati = fiyat;
                 update.ev_yorumlari = textBox5.Text;
                 db.SubmitChanges();
             }
@@ -163,11 +180,26 @@ namespace ProSOLD
                 return;
             System.Data.Linq.DataContext db = new System.Data.Linq.DataContext(ConnState);
             System.Data.Linq.Table<evBilgisi> condata = db.GetTable<evBilgisi>();
-            // First throws if the record was already removed.
-            var user = (from c in condata where c.id == xc select c).First();
+            // Null when the house on screen is gone, as on an empty page.
+            var user = (from c in condata where c.id == xc select c).FirstOrDefault();
+            if (user == null)
+            {
+                MessageBox.Show("Kayıt Bulunamadı!");
+                return;
+            }
             condata.DeleteOnSubmit(user);
             db.SubmitChanges();
             MessageBox.Show("Kayıt Silindi","Teşekkürler",MessageBoxButton.OK,MessageBoxImage.Information);
+            // The deleted house leaves the screen for the next house, else the previous one.
+            Int32? yakin = condata.Where(c => c.id > xc).Min(c => (Int32?)c.id) ?? condata.Where(c => c.id < xc).Max(c => (Int32?)c.id);
+            if (yakin != null)
+            {
+                xc = yakin.Value;
+                veri();
+                lblCurrentValue.Content = xc;
+            }
+            else
+                textBox1.Text = textBox2.Text = textBox3.Text = textBox4.Text = textBox5.Text = textBox6.Text = "";
 
         }
 
@@ -191,11 +223,12 @@ namespace ProSOLD
         }
 
         /// <summary>
-        /// Wired to the owner box in the XAML; every pointer entry starts another keyboard process.
+        /// Wired to the owner box in the XAML; a pointer entry starts the keyboard unless it runs.
         /// </summary>
         private void textBox1_MouseEnter_1(object sender, MouseEventArgs e)
         {
-            Process.Start("osk.exe");
+            if (Process.GetProcessesByName("osk").Length == 0)
+                Process.Start("osk.exe");
         }
     }
 

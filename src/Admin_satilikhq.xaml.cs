@@ -26,9 +26,14 @@ namespace ProSOLD
         public Admin_satilikhq()
         {
             InitializeComponent();
-            xc = db.GetTable<kiralik_bilgisi>().Min(c => c.id);
-            lblCurrentValue.Content = xc;
-            veri();
+            // With no house at all the page opens empty.
+            int? ilk = db.GetTable<kiralik_bilgisi>().Min(c => (int?)c.id);
+            if (ilk != null)
+            {
+                xc = ilk.Value;
+                lblCurrentValue.Content = xc;
+                veri();
+            }
         }
 
         public void veri()
@@ -93,10 +98,10 @@ namespace ProSOLD
                 veri();
                 lblCurrentValue.Content = xc;
             }
-            catch
+            catch (Exception hata)
             {
                 xc = onceki;
-                MessageBox.Show("Başka Değer yok!");
+                MessageBox.Show(hata is InvalidOperationException ? "Başka Değer yok!" : "hata Gerçekleşti : " + hata.Message);
             }
 
 
@@ -113,17 +118,19 @@ namespace ProSOLD
                 veri();
                 lblCurrentValue.Content = xc;
             }
-            catch
+            catch (Exception hata)
             {
                 xc = onceki;
-                MessageBox.Show("Başka Değer Yok Malesef :( ");
+                MessageBox.Show(hata is InvalidOperationException ? "Başka Değer Yok Malesef :( " : "hata Gerçekleşti : " + hata.Message);
             }
 
         }
 
         private void textBox1_MouseEnter(object sender, MouseEventArgs e)
         {
-            System.Diagnostics.Process.Start("osk.exe");
+            // One keyboard at a time: a hover or click while it runs starts no other.
+            if (System.Diagnostics.Process.GetProcessesByName("osk").Length == 0)
+                System.Diagnostics.Process.Start("osk.exe");
         }
 
         private void button2_Click_1(object sender, RoutedEventArgs e)
@@ -141,15 +148,26 @@ namespace ProSOLD
             // Any answer other than Yes, including Cancel, leaves the record untouched.
             if (MessageBox.Show("Girdiğiniz Kayıt Güncellenecek", "Emin misiniz?", MessageBoxButton.YesNoCancel, MessageBoxImage.Warning) != MessageBoxResult.Yes)
                 return;
-            // Single() throws unless exactly one row has id xc.
-            var update = tablosu.Where(p => p.id == xc).Single();
+            // Null when the house on screen is gone, as on an empty page.
+            var update = tablosu.Where(p => p.id == xc).SingleOrDefault();
+            if (update == null)
+            {
+                MessageBox.Show("Kayıt Bulunamadı!");
+                return;
+            }
             update.ev_Sahibi = textBox1.Text;
             update.ev_telefonu = textBox2.Text;
             update.ev_bilgisi = textBox4.Text;
             update.ev_adresi = textBox3.Text;
-            // A non-numeric price throws here, before SubmitChanges, so none of the edits are
-            // saved.
-            update.ev_fiyati = Convert.ToInt32(textBox6.Text);
+            // A price that is no whole number stops here, before SubmitChanges, so none of the
+            // edits are saved.
+            int fiyat;
+            if (!int.TryParse(textBox6.Text, out fiyat))
+            {
+                MessageBox.Show("Fiyat tam sayı olmalı", "Hata", MessageBoxButton.OK, MessageBoxImage.Warning);
+                return;
+            }
+            update.ev_fiyati = fiyat;
             update.ev_yorumlari = textBox5.Text;
             conn.SubmitChanges();
         }
@@ -161,11 +179,26 @@ namespace ProSOLD
             // The write paths open a fresh context on each click, separate from db and dat.
             DataContext conn = new DataContext(ConnState);
             Table<kiralik_bilgisi> tablosu = conn.GetTable<kiralik_bilgisi>();
-            // First() throws if the row is already gone. The fields on screen are not reloaded
-            // after the delete.
-            tablosu.DeleteOnSubmit(tablosu.Where(c => c.id == xc).First());
+            // Null when the house on screen is gone, as on an empty page.
+            kiralik_bilgisi silinecek = tablosu.Where(c => c.id == xc).FirstOrDefault();
+            if (silinecek == null)
+            {
+                MessageBox.Show("Kayıt Bulunamadı!");
+                return;
+            }
+            tablosu.DeleteOnSubmit(silinecek);
             conn.SubmitChanges();
             MessageBox.Show("Kayıt Silindi", "Teşekkürler", MessageBoxButton.OK, MessageBoxImage.Asterisk);
+            // The deleted house leaves the screen for the next house, else the previous one.
+            int? yakin = tablosu.Where(c => c.id > xc).Min(c => (int?)c.id) ?? tablosu.Where(c => c.id < xc).Max(c => (int?)c.id);
+            if (yakin != null)
+            {
+                xc = yakin.Value;
+                veri();
+                lblCurrentValue.Content = xc;
+            }
+            else
+                textBox1.Text = textBox2.Text = textBox3.Text = textBox4.Text = textBox5.Text = textBox6.Text = "";
         }
 
         private void button4_Click_1(object sender, RoutedEventArgs e)
@@ -189,7 +222,9 @@ namespace ProSOLD
 
         private void textBox1_MouseLeftButtonDown(object sender, MouseButtonEventArgs e)
         {
-            System.Diagnostics.Process.Start("osk.exe");
+            // One keyboard at a time: a hover or click while it runs starts no other.
+            if (System.Diagnostics.Process.GetProcessesByName("osk").Length == 0)
+                System.Diagnostics.Process.Start("osk.exe");
         }
 
 
