@@ -21,9 +21,14 @@ namespace ProSOLD
         public Client_Kira_Selected()
         {
             InitializeComponent();
-            xc = db.GetTable<kiralik_bilgisi>().Min(c => c.id);
-            lblCurrentValue.Content = xc;
-            veri();
+            // With no house at all the page opens empty.
+            int? ilk = db.GetTable<kiralik_bilgisi>().Min(c => (int?)c.id);
+            if (ilk != null)
+            {
+                xc = ilk.Value;
+                lblCurrentValue.Content = xc;
+                veri();
+            }
         }
 
         /// <summary>
@@ -68,10 +73,10 @@ namespace ProSOLD
                 veri();
                 lblCurrentValue.Content = xc;
             }
-            catch
+            catch (Exception hata)
             {
                 xc = onceki;
-                MessageBox.Show("Başka Değer yok!");
+                MessageBox.Show(hata is InvalidOperationException ? "Başka Değer yok!" : "hata Gerçekleşti : " + hata.Message);
             }
         }
 
@@ -86,10 +91,10 @@ namespace ProSOLD
                 veri();
                 lblCurrentValue.Content = xc;
             }
-            catch
+            catch (Exception hata)
             {
                 xc = onceki;
-                MessageBox.Show("Başka Değer Yok Malesef :( ");
+                MessageBox.Show(hata is InvalidOperationException ? "Başka Değer Yok Malesef :( " : "hata Gerçekleşti : " + hata.Message);
             }
         }
     }

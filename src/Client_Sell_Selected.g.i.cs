@@ -184,10 +184,14 @@ namespace ProSOLD {
 
             InitializeComponent();
 
-            xc = db.GetTable<evBilgisi>().Min(c => c.id);
-            lblCurrentValue.Content = xc;
+            ///Hiç ev yoksa sayfa boş açılıyor.
+            System.Int32? ilk = db.GetTable<evBilgisi>().Min(c => (System.Int32?)c.id);
+            if (ilk != null) {
+                xc = ilk.Value;
+                lblCurrentValue.Content = xc;
 
-            veri();
+                veri();
+            }
         }
 
         private void button1_Click(System.Object sender, System.Windows.RoutedEventArgs e) {
@@ -266,9 +270,9 @@ namespace ProSOLD {
                 xc = evBilgi.Where(i => i.id > xc).Min(i => (System.Int32?)i.id).Value;
                 veri();
                 lblCurrentValue.Content = xc;
-            } catch {
+            } catch (System.Exception hata) {
                 xc = onceki;
-                System.Windows.MessageBox.Show("Başka Değer yok!");
+                System.Windows.MessageBox.Show(hata is System.InvalidOperationException ? "Başka Değer yok!" : "hata Gerçekleşti : " + hata.Message);
             }
         }
 
@@ -284,9 +288,9 @@ namespace ProSOLD {
                 xc = evBilgi.Where(i => i.id < xc).Max(i => (System.Int32?)i.id).Value;
                 veri();
                 lblCurrentValue.Content = xc;
-            } catch {
+            } catch (System.Exception hata) {
                 xc = onceki;
-                System.Windows.MessageBox.Show("Başka Değer Yok Malesef :( ");
+                System.Windows.MessageBox.Show(hata is System.InvalidOperationException ? "Başka Değer Yok Malesef :( " : "hata Gerçekleşti : " + hata.Message);
             }
         }
 
