@@ -1,3 +1,4 @@
+using System;
 using System.Data.Linq;
 using System.Windows;
 
@@ -22,6 +23,13 @@ namespace ProSOLD
             if (!int.TryParse(textBox6.Text, out fiyat))
             {
                 MessageBox.Show("Fiyat tam sayı olmalı", "Hata", MessageBoxButton.OK, MessageBoxImage.Warning);
+                return;
+            }
+            // The house pages show both addresses in their browsers, which take only absolute ones.
+            Uri adres;
+            if (!Uri.TryCreate(textBox7.Text, UriKind.Absolute, out adres) || !Uri.TryCreate(textBox8.Text, UriKind.Absolute, out adres))
+            {
+                MessageBox.Show("Sanal tur ve uydu adresleri tam adres olmalı (http://...)", "Hata", MessageBoxButton.OK, MessageBoxImage.Warning);
                 return;
             }
             if (radioButton1.IsChecked != true && radioButton2.IsChecked != true)
