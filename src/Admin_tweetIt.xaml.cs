@@ -6,9 +6,7 @@ using System.Windows.Documents;
 using System.Windows.Input;
 using System.Data.Linq;
 using Twitterizer.Framework;
-using System;
 using System.Windows.Threading;
-using Twitterizer.Framework;
 
 namespace ProSOLD
 {
