@@ -182,8 +182,6 @@ namespace ProSOLD {
         public Client_Sell_Selected() {
             InitializeComponent();
 
-            InitializeComponent();
-
             ///Hiç ev yoksa sayfa boş açılıyor.
             System.Int32? ilk = db.GetTable<evBilgisi>().Min(c => (System.Int32?)c.id);
             if (ilk != null) {
