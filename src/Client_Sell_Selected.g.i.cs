@@ -228,25 +228,25 @@ namespace ProSOLD {
 
             ///Tekrar aynı işlemleri yapıyoruz diğerleri içinde
 
-            System.Collections.Generic.List<System.String> _ev_sahibi2 = evBilgi.Where(c => c.id == (xc)).Select(c => c.ev_telefonu).ToList();
+            System.Collections.Generic.List<System.String> _ev_telefonu = evBilgi.Where(c => c.id == (xc)).Select(c => c.ev_telefonu).ToList();
 
-            textBox2.Text = _ev_sahibi2.First().ToString();
+            textBox2.Text = _ev_telefonu.First().ToString();
 
-            System.Collections.Generic.List<System.String> _ev_sahibi3 = evBilgi.Where(c => c.id == (xc)).Select(c => c.ev_adresi).ToList();
+            System.Collections.Generic.List<System.String> _ev_adresi = evBilgi.Where(c => c.id == (xc)).Select(c => c.ev_adresi).ToList();
 
-            textBox3.Text = _ev_sahibi3.First().ToString();
+            textBox3.Text = _ev_adresi.First().ToString();
 
-            System.Collections.Generic.List<System.String> _ev_sahibi4 = evBilgi.Where(c => c.id == xc).Select(c => c.ev_bilgisi).ToList();
+            System.Collections.Generic.List<System.String> _ev_bilgisi = evBilgi.Where(c => c.id == xc).Select(c => c.ev_bilgisi).ToList();
 
-            textBox4.Text = _ev_sahibi4.First().ToString();
+            textBox4.Text = _ev_bilgisi.First().ToString();
 
-            System.Collections.Generic.List<System.String> _ev_sahibi5 = evBilgi.Where(c => c.id == xc).Select(c => c.ev_yorumlari).ToList();
+            System.Collections.Generic.List<System.String> _ev_yorumlari = evBilgi.Where(c => c.id == xc).Select(c => c.ev_yorumlari).ToList();
 
-            textBox5.Text = _ev_sahibi5.First().ToString();
+            textBox5.Text = _ev_yorumlari.First().ToString();
 
-            System.Collections.Generic.List<System.Int32> _ev_sahibi6 = evBilgi.Where(c => c.id == xc).Select(c => c.ev_fiyati).ToList();
+            System.Collections.Generic.List<System.Int32> _ev_fiyati = evBilgi.Where(c => c.id == xc).Select(c => c.ev_fiyati).ToList();
 
-            textBox6.Text = _ev_sahibi6.First().ToString();
+            textBox6.Text = _ev_fiyati.First().ToString();
         }
 
         private void MenuItem_Click(System.Object sender, System.Windows.RoutedEventArgs e) {
