@@ -48,28 +48,28 @@ namespace ProSOLD
             int cntv = (from c in condata select c.id).Count();
             // First throws InvalidOperationException when no row has id == xc; the navigation
             // handlers catch this to show their message.
-            String tab1id = (from c in condata where c.id == xc select c.ev_synth).First().ToString();
-            String tab1idn = (from c in condata where c.id == xc select c.ev_uydu).First().ToString();
+            String uri = (from c in condata where c.id == xc select c.ev_synth).First().ToString();
+            String uri2 = (from c in condata where c.id == xc select c.ev_uydu).First().ToString();
             // The Uri constructor throws UriFormatException unless the stored text is an absolute
             // URI.
-            var u = new Uri(tab1idn);
-            var uu = new Uri(tab1id);
-            SynthBrowser.Source = uu;
-            uydu.Source = u;
-            List<String> browseg = (from c in condata where c.id == xc select c.ev_Sahibi).ToList();
-            textBox1.Text = browseg.First().ToString();
+            var uyduAdresi = new Uri(uri2);
+            var synthAdresi = new Uri(uri);
+            SynthBrowser.Source = synthAdresi;
+            uydu.Source = uyduAdresi;
+            List<String> sahibi = (from c in condata where c.id == xc select c.ev_Sahibi).ToList();
+            textBox1.Text = sahibi.First().ToString();
 
-            List<String> TBPiksel = (from c in condata where c.id == xc select c.ev_telefonu).ToList();
-            textBox2.Text = TBPiksel.First().ToString();
+            List<String> telefonu = (from c in condata where c.id == xc select c.ev_telefonu).ToList();
+            textBox2.Text = telefonu.First().ToString();
 
-            List<String> browsev = (from c in condata where c.id == xc select c.ev_adresi).ToList();
-            textBox3.Text = browsev.First().ToString();
+            List<String> adresi = (from c in condata where c.id == xc select c.ev_adresi).ToList();
+            textBox3.Text = adresi.First().ToString();
 
-            List<String> yorum = (from c in condata where c.id == xc select c.ev_bilgisi).ToList();
-            textBox4.Text = yorum.First().ToString();
+            List<String> bilgisi = (from c in condata where c.id == xc select c.ev_bilgisi).ToList();
+            textBox4.Text = bilgisi.First().ToString();
 
-            List<String> yyorum = (from c in condata where c.id == xc select c.ev_yorumlari).ToList();
-            textBox5.Text = yyorum.First().ToString();
+            List<String> yorumlari = (from c in condata where c.id == xc select c.ev_yorumlari).ToList();
+            textBox5.Text = yorumlari.First().ToString();
 
             List<int> fiyat = (from c in condata where c.id == xc select c.ev_fiyati).ToList();
             textBox6.Text = fiyat.First().ToString();
