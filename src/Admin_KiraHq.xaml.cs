@@ -45,7 +45,6 @@ namespace ProSOLD
             // degree turn.
             label7.RenderTransform = new RotateTransform(90);
             System.Data.Linq.Table<evBilgisi> condata = db.GetTable<evBilgisi>();
-            int cntv = (from c in condata select c.id).Count();
             // First throws InvalidOperationException when no row has id == xc; the navigation
             // handlers catch this to show their message.
             String uri = (from c in condata where c.id == xc select c.ev_synth).First().ToString();
