@@ -50,11 +50,11 @@ namespace ProSOLD
             string uri = tablosu.Where(c => c.id == xc).Select(c => c.ev_synth).First().ToString();
             string uri2 = tablosu.Where(c => c.id == xc).Select(c => c.ev_uydu).First().ToString();
 
-            Uri urii2 = new Uri(uri2);
-            Uri urii = new Uri(uri);
+            Uri uyduAdresi = new Uri(uri2);
+            Uri synthAdresi = new Uri(uri);
 
-            SynthBrowser.Source = urii;
-            uydu.Source = urii2;
+            SynthBrowser.Source = synthAdresi;
+            uydu.Source = uyduAdresi;
             List<string> r = tablosu.Where(c => c.id == xc).Select(c => c.ev_Sahibi).ToList();
             textBox1.Text = r.First().ToString();
 
