@@ -207,9 +207,9 @@ namespace ProSOLD
             System.Data.Linq.Table<evBilgisi> condata = dat.GetTable<evBilgisi>();
             int cntv = (from i in condata select i.id).Count();
             // First throws on an empty table.
-            int fay = (from i in condata select i.id).First();
+            int ilk = (from i in condata select i.id).First();
             MessageBox.Show(cntv.ToString());
-            MessageBox.Show(fay.ToString());
+            MessageBox.Show(ilk.ToString());
         }
 
         private void button5_Click(object sender, RoutedEventArgs e)

@@ -204,10 +204,10 @@ namespace ProSOLD
         private void button4_Click_1(object sender, RoutedEventArgs e)
         {
             Table<kiralik_bilgisi> tablosu = dat.GetTable<kiralik_bilgisi>();
-            int max = tablosu.Select(i => i.id).Count();
-            int min = tablosu.Select(i => i.id).First();
-            MessageBox.Show(max.ToString());
-            MessageBox.Show(min.ToString());
+            int toplam = tablosu.Select(i => i.id).Count();
+            int ilk = tablosu.Select(i => i.id).First();
+            MessageBox.Show(toplam.ToString());
+            MessageBox.Show(ilk.ToString());
         }
 
         private void button5_Click(object sender, RoutedEventArgs e)
