@@ -180,13 +180,13 @@ namespace ProSOLD
             System.Data.Linq.DataContext db = new System.Data.Linq.DataContext(ConnState);
             System.Data.Linq.Table<evBilgisi> condata = db.GetTable<evBilgisi>();
             // Null when the house on screen is gone, as on an empty page.
-            var user = (from c in condata where c.id == xc select c).FirstOrDefault();
-            if (user == null)
+            var silinecek = (from c in condata where c.id == xc select c).FirstOrDefault();
+            if (silinecek == null)
             {
                 MessageBox.Show("Kayıt Bulunamadı!");
                 return;
             }
-            condata.DeleteOnSubmit(user);
+            condata.DeleteOnSubmit(silinecek);
             db.SubmitChanges();
             MessageBox.Show("Kayıt Silindi","Teşekkürler",MessageBoxButton.OK,MessageBoxImage.Information);
             // The deleted house leaves the screen for the next house, else the previous one.
