@@ -53,12 +53,12 @@ namespace ProSOLD
                     if (textBox1.Text == q.adminName  && textBox2.Text == q.adminnPass)
                     {
 
-                        admin_hq ıstp = new admin_hq();
+                        admin_hq page = new admin_hq();
                         NavigationService service = NavigationService.GetNavigationService(this);
                         service.Navigate(new Uri("admin_hq.xml", UriKind.RelativeOrAbsolute));
 
 
-                        service.Navigate(ıstp);
+                        service.Navigate(page);
 
                     }
                 }
