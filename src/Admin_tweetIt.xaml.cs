@@ -25,19 +25,19 @@ namespace ProSOLD
 
         private void button1_Click(object sender, RoutedEventArgs e)
         {
-              DataContext reportDb = new DataContext(ConnState);
+              DataContext db = new DataContext(ConnState);
 
             // Get a typed table to run queries.
-            Table<tweet> Reports = reportDb.GetTable<tweet>();
+            Table<tweet> uyeler = db.GetTable<tweet>();
 
-            foreach (var report in
-                from report in Reports
-                select report)
+            foreach (var uye in
+                from uye in uyeler
+                select uye)
             {
                 try
                 {
                     
-                    if (textBox3.Text == report.username.ToString() && textBox4.Text == report.password.ToString())
+                    if (textBox3.Text == uye.username.ToString() && textBox4.Text == uye.password.ToString())
                     {
                         Twitter twitter = new Twitter(textBox3.Text, textBox4.Text);
                         twitter.Status.Update(textBox1.Text);
@@ -68,18 +68,18 @@ namespace ProSOLD
 
         private void button2_Click(object sender, RoutedEventArgs e)
         {
-            DataContext reportDb = new DataContext(ConnState);
+            DataContext db = new DataContext(ConnState);
 
             // Get a typed table to run queries.
-            Table<tweet> Reports = reportDb.GetTable<tweet>();
+            Table<tweet> uyeler = db.GetTable<tweet>();
 
-            tweet report = new tweet();
-            report.username += textBox5.Text;
-            report.password += textBox6.Text;
+            tweet uye = new tweet();
+            uye.username += textBox5.Text;
+            uye.password += textBox6.Text;
 
-            Reports.InsertOnSubmit(report);
+            uyeler.InsertOnSubmit(uye);
 
-            reportDb.SubmitChanges();
+            db.SubmitChanges();
         }
 
         private void button3_Click(object sender, RoutedEventArgs e)
@@ -112,16 +112,16 @@ namespace ProSOLD
 
             listBox1.Items.Clear();
 
-            DataContext reportDb = new DataContext(ConnState);
+            DataContext db = new DataContext(ConnState);
 
             // Get a typed table to run queries.
-            Table<tweet> Reports = reportDb.GetTable<tweet>();
+            Table<tweet> uyeler = db.GetTable<tweet>();
             listBox1.Items.Add("Mevcut Üyeler");
-            foreach (var report in
-                from report in Reports
-                select report)
+            foreach (var uye in
+                from uye in uyeler
+                select uye)
             {
-                listBox1.Items.Add(report.username);
+                listBox1.Items.Add(uye.username);
             }
         }
 
